@@ -54,7 +54,7 @@ namespace MyTestris
         public Point Location
         {
             get { return location;}
-            set { }
+            set { location = value; }
         }
 
         public Size SquareSize
