@@ -41,6 +41,7 @@ namespace MyTestris
 
 
             g.FillPath(br, path);
+            br.Dispose(); path.Dispose(); g.Dispose();
         }
 
         public void Hide(System.IntPtr hwnd)
@@ -48,7 +49,8 @@ namespace MyTestris
             Graphics g = Graphics.FromHwnd(hwnd);
             Rectangle rect = new Rectangle(location.X, location.Y, size.Width, size.Height);
             // Erasing uses the field's shared background colour, not this square's back colour.
-            g.FillRectangle(new System.Drawing.SolidBrush(MyTestris.GameField.BackColor), rect);
+            using (Brush b = new System.Drawing.SolidBrush(MyTestris.GameField.BackColor)) g.FillRectangle(b, rect);
+            g.Dispose();
         }
 
         public Point Location
