@@ -49,7 +49,7 @@ namespace MyTestris
             Graphics g = Graphics.FromHwnd(hwnd);
             Rectangle rect = new Rectangle(location.X, location.Y, size.Width, size.Height);
             // Erasing uses the field's shared background colour, not this square's back colour.
-            using (Brush b = new System.Drawing.SolidBrush(MyTestris.GameField.BackColor)) g.FillRectangle(b, rect);
+            using (Brush b = new SolidBrush(GameField.BackColor)) g.FillRectangle(b, rect);
             g.Dispose();
         }
 
